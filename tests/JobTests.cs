@@ -65,11 +65,6 @@ public class JobTests
     [Fact]
     public void VirtualButtonPressLoadsItsInformationSceneAndReleaseNothing()
     {
-        Component[] scripts =
-        {
-            Add<Cargar>("Ar"), Add<Cargar1>("Ar"), Add<Cargar2>("Ar"), Add<Cargar3>("Ar"),
-            Add<Cargar4>("Ar"), Add<Cargar5>("Ar"), Add<Cargar6>("Ar"), Add<Cargar7>("Ar"),
-        };
         string[] scenes =
         {
             "Escenas/CA_NInf", "Escenas/CA_MInf", "Escenas/CA_ApInf", "Escenas/CA_CiInf",
@@ -80,10 +75,16 @@ public class JobTests
         {
             buttons[i] = Add<VirtualButtonBehaviour>(i == 0 ? "VerMas" : "VerMas" + i);
         }
-        foreach (Component script in scripts)
-        {
-            script.gameObject.SendMessage("Start");
-        }
+        GameObject target = new GameObject("ImageTarget");
+        target.AddComponent<Cargar>();
+        target.AddComponent<Cargar1>();
+        target.AddComponent<Cargar2>();
+        target.AddComponent<Cargar3>();
+        target.AddComponent<Cargar4>();
+        target.AddComponent<Cargar5>();
+        target.AddComponent<Cargar6>();
+        target.AddComponent<Cargar7>();
+        target.SendMessage("Start");
         foreach (VirtualButtonBehaviour button in buttons)
         {
             button.Press();
